@@ -51,7 +51,7 @@ namespace WpfApplication1.Tests
         {
             dynamic element = new DynamicElement(XElement.Parse("<a><b>one</b><b>two</b><c>three</c></a>"));
             Assert.Throws<RuntimeBinderException>(() => element.missing);
-            var several = ((IEnumerable<DynamicElement>)element.b).ToList();
+            var several = (IEnumerable<DynamicElement>)element.b;
             Assert.Equal(new[] { "one", "two" }, several.Select(e => e.ToString()));
             Assert.IsType<DynamicElement>(element.c);
             Assert.Equal("three", element.c.ToString());
