@@ -17,10 +17,10 @@ namespace WpfApplication1
             string x = e;
 
             dynamic f = DateTime.Today;
-            DateTime now = f;
+            DateTime today = f;
 
             dynamic myprocess = Process.GetProcesses();
-            Process[] foobar = myprocess;
+            Process[] processes = myprocess;
             Root.Text = "Check my code";
             
         }

@@ -43,9 +43,9 @@ namespace WpfApplication1
         /// Class1 and Class2 share no base type or interface; the dynamic call finds AddValue by
         /// name on each object's runtime type.
         /// </summary>
-        static string Addvalue(dynamic type)
+        static string Addvalue(dynamic obj)
         {
-            return type.AddValue("Hello World");
+            return obj.AddValue("Hello World");
         }
     }
 
