@@ -70,17 +70,17 @@ namespace WpfApplication1
         }
         private void button3_Click(object sender, RoutedEventArgs e)
         {
-            CallMSO callmso = new CallMSO();
+            new CallMSO();
         }
 
         private void button4_Click(object sender, RoutedEventArgs e)
         {
-            DynamicwithStaticObj dynObjStatic = new DynamicwithStaticObj();
+            new DynamicwithStaticObj();
         }
 
         private void button5_Click(object sender, RoutedEventArgs e)
         {
-            SimpleDynamic simplyDynamic = new SimpleDynamic();
+            new SimpleDynamic();
         }
         /// <summary>
         /// Throws if no Root has been constructed yet, because text is still null.
@@ -94,7 +94,7 @@ namespace WpfApplication1
 
         private void button6_Click(object sender, RoutedEventArgs e)
         {
-            Convertions  cnvrt = new Convertions();
+            new Convertions();
         }
     }
 }
