@@ -14,7 +14,7 @@ namespace UnKnownLib
         {
             // Comparing against MaxValue - 25 avoids the overflow itself; e.g. MaxValue-24 returns
             // unchanged.
-            return !(val > int.MaxValue - 25) ? val + 25 : val;
+            return val <= int.MaxValue - 25 ? val + 25 : val;
         }
     }
 }
